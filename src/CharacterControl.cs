@@ -55,9 +55,8 @@ public class CharacterControl : MonoBehaviour
                 Vector3 moving = new Vector3(Input.GetAxis("Horizontal"), Input.GetAxis("Vertical"), 0);
                 transform.position += moving * Time.deltaTime * PlayerSpeed;
 
-                // Uses the sum of both axes, so equal and opposite input (for example 1 and -1)
-                // counts as not moving and hides the walking sprite.
-                if (Input.GetAxis("Horizontal") + Input.GetAxis("Vertical") > 0 | Input.GetAxis("Horizontal") + Input.GetAxis("Vertical") < 0)
+                // Shows the walking sprite while either axis is not zero, and hides it otherwise.
+                if (Input.GetAxis("Horizontal") != 0 | Input.GetAxis("Vertical") != 0)
                     {
                         Nursemoving.SetActive(true);
                     }

@@ -28,19 +28,17 @@ public void Update()
 
     void GameTimer()
     {
-        // Unscaled time counts from application start, not level load, and keeps running while
-        // timeScale is zero.
-        minutes = (Time.unscaledTime / 60f);
+        // Counts from the level's load, which sets it back to zero.
+        minutes = (Time.timeSinceLevelLoad / 60f);
         if (minutes >= 1f)
         {
-            // For example 125.6 s gives 2 minutes and 6 seconds; rounding can show 60 seconds, as
-            // at 119.6 s.
+            // For example 125.6 s gives 2 minutes and 5 seconds.
             LevelTimerText.text = string.Format("Time Spent On Level: \n {0} Minutes \n {1}  Seconds",
-                Mathf.Floor(minutes), Mathf.Round(Time.unscaledTime - Mathf.Floor(minutes) * 60f));
+                Mathf.Floor(minutes), Mathf.Floor(Time.timeSinceLevelLoad - Mathf.Floor(minutes) * 60f));
         }
         else
         {
-            LevelTimerText.text = string.Format("Time Spent On Level: \n {0} Seconds", Mathf.Round(Time.unscaledTime));
+            LevelTimerText.text = string.Format("Time Spent On Level: \n {0} Seconds", Mathf.Floor(Time.timeSinceLevelLoad));
         }
     }
 
