@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Toggles the menu panel animation with Escape and shows elapsed unscaled time.
+/// Toggles the menu panel animation with Escape and shows the time spent on the level.
 /// </summary>
 public class Menu : MonoBehaviour
 {
