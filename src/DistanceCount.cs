@@ -13,12 +13,12 @@ public class DistanceCount : MonoBehaviour
     public GameObject Panel;
     public Text Dialogue;
     public GameObject Bus;
-    private double refer;
+    private double startingDistance;
 
     void Start()
     {
         // Keeps the starting distance so each frame can subtract the progress from it.
-        refer = distance;
+        startingDistance = distance;
     }
 
     void UpdateText()
@@ -43,7 +43,7 @@ public class DistanceCount : MonoBehaviour
             // For example x = 12.579 gives (12.579 + 7.421) / 2 = 10, so 10 km is subtracted from
             // the start.
             BUSposition = (Bus.transform.position.x + 7.421) / 2; //I'm not sure why but I need to adjust this for it to work
-            distance = refer - System.Math.Floor(BUSposition);
+            distance = startingDistance - System.Math.Floor(BUSposition);
             UpdateText();
 
         }
